@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class PrivacyPolicy : MonoBehaviour {
+
+
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+}
