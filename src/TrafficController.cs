@@ -371,10 +371,9 @@ public class TrafficController : MonoBehaviour {
 			} else if (lens == 2) {
 				pattern9s.SetActive(true);
 			} else {
-				// delayTimer is left at whatever the previous cycle set, so the first step of
-				// cycle 9 lasts as long as the prior cycle's last step did.
 				pattern9l.SetActive(true);
 			}
+			delayTimer = 120f;
 		} else if (cycle == 12) {
 			// patternD12
 			pattern = 13;

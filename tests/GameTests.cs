@@ -108,6 +108,15 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void Cycle9HoldsPattern9For120sBeforePattern12() {
+		TrafficController traffic = Start();
+		Press("cycle", 8);
+		Assert.Equal("Cycle 9", traffic.cycleText.text);
+		Steps(("pattern9", 120f));
+		Assert.Equal("pattern12", host.Lamps());
+	}
+
+	[Fact]
 	public void LensShowsTheSamePatternInEachStyleInTurn() {
 		TrafficController traffic = Start();
 		Press("next");
