@@ -10,7 +10,6 @@ public class Host {
 	public const float frameStep = 0.1f;
 	public string scene;
 	public TrafficController traffic;
-	public Ads ads;
 	private int game;
 	private int frames;
 	private List<GameObject> objects = new List<GameObject>();
@@ -38,9 +37,8 @@ public class Host {
 			light.AddComponent<AudioSource>().Play();
 			light.AddComponent<AudioSource>();
 			traffic = light.AddComponent<TrafficController>();
-			ads = AddObject("Ads").AddComponent<Ads>();
-			ads.game = game;
-			traffic.ads = ads;
+			traffic.ads = AddObject("Ads").AddComponent<Ads>();
+			traffic.ads.game = game;
 			// Hands each lamp object and text to the field of its name, as Unity's scene loading does.
 			foreach (FieldInfo field in typeof(TrafficController).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
 				if (field.FieldType == typeof(GameObject)) {
@@ -65,7 +63,6 @@ public class Host {
 		lamps.Clear();
 		texts.Clear();
 		traffic = null;
-		ads = null;
 	}
 
 	public void Frame() {

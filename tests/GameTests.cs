@@ -221,7 +221,7 @@ public class GameTests {
 		foreach ((int height, string section) in new[] { (767, "SMALL"), (768, "MEDIUM"), (1079, "MEDIUM"),
 				(1439, "LARGE"), (1440, "XLARGE") }) {
 			Screen.height = height;
-			host.ads.LoadAd();
+			host.traffic.ads.LoadAd();
 			Assert.Equal("SECTION_ID_GAME5_" + section, AdController.shownSectionId);
 		}
 	}
@@ -237,7 +237,7 @@ public class GameTests {
 	[Fact]
 	public void AdsUnderManualControlOutlivesTheScene() {
 		Start();
-		host.ads.manualControl = true;
+		host.traffic.ads.manualControl = true;
 		host.Leave();
 		Assert.Equal("SECTION_ID_GAME1_SMALL", AdController.shownSectionId);
 	}
