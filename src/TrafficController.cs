@@ -326,7 +326,6 @@ public class TrafficController : MonoBehaviour {
 		cycleText.text = "Cycle " + cycle;
 		SetAllInactive();
 		if (cycle == 5 || cycle == 6) {
-			// patternD5 | patternD6
 			pattern = 1;
 			if (lens == 1) {
 				pattern1.SetActive(true);
@@ -341,7 +340,6 @@ public class TrafficController : MonoBehaviour {
 				delayTimer = 139f;
 			}
 		} else if (cycle == 7) {
-			// patternD7
 			pattern = 9;
 			if (lens == 1) {
 				pattern9.SetActive(true);
@@ -353,7 +351,6 @@ public class TrafficController : MonoBehaviour {
 			// Cycles 7 and 8 alternate two patterns every half second, giving a flashing display.
 			delayTimer = 0.5f;
 		} else if (cycle == 8) {
-			// patternD8
 			pattern = 11;
 			if (lens == 1) {
 				pattern11.SetActive(true);
@@ -364,7 +361,6 @@ public class TrafficController : MonoBehaviour {
 			}
 			delayTimer = 0.5f;
 		} else if (cycle == 9) {
-			// patternD9
 			pattern = 9;
 			if (lens == 1) {
 				pattern9.SetActive(true);
@@ -375,7 +371,6 @@ public class TrafficController : MonoBehaviour {
 			}
 			delayTimer = 120f;
 		} else if (cycle == 12) {
-			// patternD12
 			pattern = 13;
 			if (lens == 1) {
 				pattern13.SetActive(true);
@@ -386,7 +381,6 @@ public class TrafficController : MonoBehaviour {
 			}
 			delayTimer = 120f;
 		} else {
-			// patternD1 | patternD2 | patternD3 | patternD4 | patternD10 | patternD11
 			pattern = 1;
 			if (lens == 1) {
 				pattern1.SetActive(true);
@@ -425,7 +419,6 @@ public class TrafficController : MonoBehaviour {
 	/// </summary>
 	public void Next() {
 		if (cycle == 1) {
-			// patternD1
 			if (pattern == 1) {
 				// pattern1
 				pattern = 2;
@@ -452,7 +445,6 @@ public class TrafficController : MonoBehaviour {
 				delayTimer = 120f;
 			}
 		} else if (cycle == 2) {
-			// patternD2
 			if (pattern == 1 && !alternate) {
 				pattern = 2;
 				if (timerNumber == 2) {
@@ -493,7 +485,6 @@ public class TrafficController : MonoBehaviour {
 				}
 			}
 		} else if (cycle == 3) {
-			// patternD3
 			if (pattern == 1) {
 				// pattern1
 				pattern = 6;
@@ -516,7 +507,6 @@ public class TrafficController : MonoBehaviour {
 				delayTimer = 120f;
 			}
 		} else if (cycle == 4) {
-			// patternD4
 			if (pattern == 1) {
 				// pattern1
 				pattern = 4;
@@ -531,7 +521,6 @@ public class TrafficController : MonoBehaviour {
 				delayTimer = 180f;
 			}
 		} else if (cycle == 5) {
-			// patternD5
 			if (pattern == 1) {
 				// pattern1
 				pattern = 4;
@@ -566,7 +555,6 @@ public class TrafficController : MonoBehaviour {
 				}
 			}
 		} else if (cycle == 6) {
-			// patternD6
 			if (pattern == 1) {
 				// pattern1
 				pattern = 6;
@@ -597,7 +585,6 @@ public class TrafficController : MonoBehaviour {
 				}
 			}
 		} else if (cycle == 7) {
-			// patternD7
 			if (pattern == 9) {
 				// pattern9
 				pattern = 10;
@@ -608,7 +595,6 @@ public class TrafficController : MonoBehaviour {
 				delayTimer = 0.5f;
 			}
 		} else if (cycle == 8) {
-			// patternD8
 			if (pattern == 11) {
 				// pattern11
 				pattern = 10;
@@ -619,7 +605,6 @@ public class TrafficController : MonoBehaviour {
 				delayTimer = 0.5f;
 			}
 		} else if (cycle == 9) {
-			// patternD9
 			if (pattern == 9) {
 				// pattern9
 				pattern = 12;
@@ -634,7 +619,6 @@ public class TrafficController : MonoBehaviour {
 				delayTimer = 120f;
 			}
 		} else if (cycle == 10) {
-			// patternD10
 			if (pattern == 1) {
 				// pattern1
 				pattern = 4;
@@ -657,7 +641,6 @@ public class TrafficController : MonoBehaviour {
 				delayTimer = 120f;
 			}
 		} else if (cycle == 11) {
-			// patternD11
 			if (pattern == 1) {
 				// pattern1
 				pattern = 6;
@@ -684,7 +667,6 @@ public class TrafficController : MonoBehaviour {
 				delayTimer = 120f;
 			}
 		} else if (cycle == 12) {
-			// patternD12
 			if (pattern == 13) {
 				// pattern13
 				pattern = 15;
@@ -712,7 +694,6 @@ public class TrafficController : MonoBehaviour {
 	/// </summary>
 	void Previous() {
 		if (cycle == 2) {
-			// patternD2
 			if (pattern == 1 && !alternate) {
 				pattern = 7;
 			} else if (pattern == 2) {
@@ -740,7 +721,6 @@ public class TrafficController : MonoBehaviour {
 				pattern = 6;
 			}
 		} else if (cycle == 5) {
-			// patternD5
 			if (pattern == 1) {
 				// pattern1
 				pattern = 7;
@@ -758,7 +738,6 @@ public class TrafficController : MonoBehaviour {
 				pattern = 6;
 			}
 		} else if (cycle == 6) {
-			// patternD6
 			if (pattern == 1) {
 				// pattern1
 				pattern = 8;
