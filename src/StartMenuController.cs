@@ -4,17 +4,17 @@ public class StartMenuController : MonoBehaviour {
 
 	public float timerLength;
 	
-	private float logoTimer;
+	private float menuTimer;
 	
 	// Use this for initialization
 	void Start () {
-		logoTimer = Time.time;
+		menuTimer = Time.time;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// Same timing as the logo screen. When it expires, it opens the game scene.
-		if (Time.time - logoTimer > timerLength) {
+		if (Time.time - menuTimer > timerLength) {
 			Application.LoadLevel("TrafficLight");
 		}
 		
